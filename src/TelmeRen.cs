@@ -104,7 +104,8 @@ namespace TelmeRen
 
         /// <summary>
         /// Rows arrive grouped by table. Columns build up while the table name stays the same, and
-        /// a file is written only when a row with a different table name arrives.
+        /// a file is written when a row with a different table name, or the end of the rows,
+        /// arrives; that row is then read again as the first row of the next table.
         /// </summary>
         private void SplitToFiles(EntityObject[] array, string directory)
         {
@@ -123,15 +124,15 @@ namespace TelmeRen
             int j = 0;
             int i = 0;
             int p = 0;
-            while (array.Length > i && array.GetValue(i) != null)
+            while (array.Length > i && (array.GetValue(i) != null || p > 0))
             {
                     obj = new EntityObject();
-                    obj = (EntityObject)array.GetValue(i);
+                    obj = (EntityObject)array.GetValue(i) ?? obj;
                     // While p is 0, no column has been added to the current table yet, so the name
                     // is taken from this row. Otherwise the current name is kept for comparison.
                     tableName = p != 0 ?
                         tableName + "" : obj.TableName;
-                    if (tableName == obj.TableName && i != 0)
+                    if (tableName == obj.TableName)
                     {
                         if (statVarsGen.Checked)
                         {
@@ -179,10 +180,10 @@ namespace TelmeRen
                         {
                             if (j == 0)
                             {
-                                // An empty output folder box falls back to "Classes\". The folder
+                                // An empty output folder box falls back to "Classes". The folder
                                 // is created only before the first file, and j counts the files
                                 // written.
-                                className = outFolder.Text.Trim() == "" ? "Classes\\" : outFolder.Text + "\\";
+                                className = (outFolder.Text.Trim() == "" ? "Classes" : outFolder.Text) + Path.DirectorySeparatorChar;
                                 System.IO.Directory.CreateDirectory(directory + className);
                                 destinationPath = directory + className;
                             }
@@ -230,7 +231,7 @@ namespace TelmeRen
                             property = "";
                             attributes = "";
                             staticProp = "";
-                            
+                            i--;
                         }
                     }
                     objArr[j,p] = obj;
@@ -345,10 +346,10 @@ namespace TelmeRen
             StreamReader reader = new StreamReader(fs);
             string text = reader.ReadToEnd();
             EntityObject[] arr = LoadInToObjects(text);            
-            // Passes the input file's folder with its trailing backslash, e.g. "C:\sql\db.sql"
+            // Passes the input file's folder with its trailing separator, e.g. "C:\sql\db.sql"
             // gives "C:\sql\". Output goes in a subfolder of it.
             SplitToFiles(arr, 
-                path.Text.Substring(0, path.Text.LastIndexOf('\\') + 1));            
+                path.Text.Substring(0, path.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));            
             reader.Close();
             fs.Close();
             view.Visible = true;
