@@ -363,7 +363,7 @@ namespace TelmeRen
             string argument = destinationPath; 
             string windir = Environment.GetEnvironmentVariable("WINDIR");
             System.Diagnostics.Process prc = new System.Diagnostics.Process();
-            prc.StartInfo.FileName = windir + @"\explorer.exe";
+            prc.StartInfo.FileName = windir + Path.DirectorySeparatorChar + "explorer.exe";
             prc.StartInfo.Arguments = argument;
             prc.Start();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -164,6 +165,22 @@ namespace TelmeRen.Tests
                 Field<TextBox>(f, "outFolder").Text = "";
             });
             Assert.Contains("//Author: Unknown\n", File.ReadAllText(Path.Combine(folder, "Classes", "Orders.cs")));
+        }
+
+        [Fact]
+        public void ViewStartsExplorerOnTheOutputFolder()
+        {
+            var form = new TelmeRen();
+            string folder = Generate(form, f => { });
+            string windir = Path.Combine(folder, "windir");
+            string record = Path.Combine(windir, "argument");
+            Directory.CreateDirectory(windir);
+            File.WriteAllText(Path.Combine(windir, "explorer.exe"), "#!/bin/sh\necho \"$1\" > $0.tmp && mv $0.tmp " + record + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(windir, "explorer.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("WINDIR", windir);
+            Handler(form, "View_Click");
+            for (int wait = 0; wait < 100 && !File.Exists(record); wait++) Thread.Sleep(100);
+            Assert.Equal(Path.Combine(folder, "Classes") + Path.DirectorySeparatorChar, File.ReadAllText(record).Trim());
         }
     }
 }
