@@ -30,9 +30,12 @@ namespace TelmeRen
 
         private void Open_Click(object sender, EventArgs e)
         {
-            // The result indicators are hidden and Generate is enabled whether or not a file was
-            // chosen.
-            openFileDialog.ShowDialog();
+            // A cancelled dialog leaves the form as it was; a chosen file hides the result
+            // indicators and enables Generate.
+            if (openFileDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             label2.Visible = false;
             view.Visible = false;
             generate.Enabled = true;
@@ -59,20 +62,37 @@ namespace TelmeRen
             return result;
         }
         /// <summary>
-        /// "varchar" is tested before "int", and "bit" wins over both. "nvarchar" maps to String,
-        /// "bigint" to int, and an unmatched type gives an empty string, so the output has no type
-        /// name.
+        /// The char and text types are tested before "int", and "bit" wins over all. "nvarchar"
+        /// maps to String, "bigint" to int, the date types to DateTime, "decimal", "numeric" and
+        /// "money" to Decimal, "float" and "real" to Double, "uniqueidentifier" to Guid, and an
+        /// unmatched type gives an empty string, so the output has no type name.
         /// </summary>
         public string FromSQLToCS(string sqlType)
         {
             string result = string.Empty;
-            if (sqlType.Contains("varchar"))
+            if (sqlType.Contains("char") || sqlType.Contains("text"))
             {
                 result = "String ";
             }
             else if (sqlType.Contains("int"))
             {
                 result = "int ";
+            }
+            else if (sqlType.Contains("date"))
+            {
+                result = "DateTime ";
+            }
+            else if (sqlType.Contains("decimal") || sqlType.Contains("numeric") || sqlType.Contains("money"))
+            {
+                result = "Decimal ";
+            }
+            else if (sqlType.Contains("float") || sqlType.Contains("real"))
+            {
+                result = "Double ";
+            }
+            else if (sqlType.Contains("uniqueidentifier"))
+            {
+                result = "Guid ";
             }
             if (sqlType.Contains("bit"))
             {
@@ -87,13 +107,26 @@ namespace TelmeRen
         public string FromSQLToCSDefaultValue(string sqlType)
         {
             string result = string.Empty;
-            if (sqlType.Contains("varchar"))
+            if (sqlType.Contains("char") || sqlType.Contains("text"))
             {
                 result = "String.Empty";
             }
             else if (sqlType.Contains("int"))
             {
                 result = "-1";
+            }
+            else if (sqlType.Contains("date"))
+            {
+                result = "DateTime.MinValue";
+            }
+            else if (sqlType.Contains("decimal") || sqlType.Contains("numeric") || sqlType.Contains("money")
+                || sqlType.Contains("float") || sqlType.Contains("real"))
+            {
+                result = "0";
+            }
+            else if (sqlType.Contains("uniqueidentifier"))
+            {
+                result = "Guid.Empty";
             }
             if (sqlType.Contains("bit"))
             {
@@ -134,24 +167,27 @@ namespace TelmeRen
                         tableName + "" : obj.TableName;
                     if (tableName == obj.TableName)
                     {
+                        // The field takes the column name with its first letter in lower case, so
+                        // it never shares its name with the property below.
+                        string field = obj.ColName.Substring(0, 1).ToLower() + obj.ColName.Substring(1);
                         if (statVarsGen.Checked)
                         {
                             staticProp += GetSpaces(2) + "public static String " + ToStaticFormating(obj.ColName) + 
                                 " = \"" + tableName + "." + obj.ColName + "\";\n";
                         }
-                        attributes += GetSpaces(2) + "private " + FromSQLToCS(obj.ColClass) + obj.ColName + ";\n";
+                        attributes += GetSpaces(2) + "private " + FromSQLToCS(obj.ColClass) + field + ";\n";
                         if (defConsGen.Checked)
                         {
-                            defaultConstructorContent += GetSpaces(3) + obj.ColName + " = " + FromSQLToCSDefaultValue(obj.ColClass) + ";\n";
+                            defaultConstructorContent += GetSpaces(3) + field + " = " + FromSQLToCSDefaultValue(obj.ColClass) + ";\n";
                         }
                         if (paramConsGen.Checked)
                         {
 
-                            constructorContent += GetSpaces(3) + "this." + obj.ColName + " = " + obj.ColName + ";\n";
+                            constructorContent += GetSpaces(3) + "this." + field + " = " + field + ";\n";
                             // p counts columns already added, so every parameter except the first
                             // is preceded by ", ".
-                            constructorPropertyContent += p > 0 ? ", " + FromSQLToCS(obj.ColClass) + obj.ColName :
-                                FromSQLToCS(obj.ColClass) + obj.ColName;
+                            constructorPropertyContent += p > 0 ? ", " + FromSQLToCS(obj.ColClass) + field :
+                                FromSQLToCS(obj.ColClass) + field;
                         }
                         if (propGen.Checked)
                         {
@@ -163,11 +199,11 @@ namespace TelmeRen
                                 GetSpaces(2) + "{\n" +
                                 GetSpaces(3) + "get\n" +
                                 GetSpaces(3) + "{\n" +
-                                GetSpaces(4) + "return " + obj.ColName + ";\n" +
+                                GetSpaces(4) + "return " + field + ";\n" +
                                 GetSpaces(3) + "}\n" +
                                 GetSpaces(3) + "set\n" +
                                 GetSpaces(3) + "{\n" +
-                                GetSpaces(4) + obj.ColName + " = value;\n" +
+                                GetSpaces(4) + field + " = value;\n" +
                                 GetSpaces(3) + "}\n" +
                                 GetSpaces(2) + "}\n\n";
                         }
@@ -304,9 +340,9 @@ namespace TelmeRen
                 tableName = line.Substring(line.IndexOf('[') + 1, line.IndexOf(']') - 1);
                 // Skips the "]" and the one character after it, leaving the column list.
                 line = line.Substring(line.IndexOf(']') + 2, line.Length - (line.IndexOf(']') + 2)).Trim();                
-                // Keeps only the text before "CONSTRAINT"; if it is missing or at index 0 the line
-                // becomes empty and the table yields no columns.
-                line = line.Substring(0, line.IndexOf("CONSTRAINT") > 0 ? line.IndexOf("CONSTRAINT") : 0);
+                // Keeps only the text before "CONSTRAINT", or before the table's closing ')' when
+                // the table has no CONSTRAINT.
+                line = line.Substring(0, line.IndexOf("CONSTRAINT") > 0 ? line.IndexOf("CONSTRAINT") : line.LastIndexOf(')'));
                 columns = line.Split(',');
                 //Read attributes to create a new obj attribute and store tableName
                 int x = 0;
@@ -342,16 +378,16 @@ namespace TelmeRen
 
         private void generate_Click(object sender, EventArgs e)
         {
-            FileStream fs = new FileStream(path.Text, FileMode.Open);
+            FileStream fs = new FileStream(path.Text, FileMode.Open, FileAccess.Read);
             StreamReader reader = new StreamReader(fs);
             string text = reader.ReadToEnd();
+            reader.Close();
+            fs.Close();
             EntityObject[] arr = LoadInToObjects(text);            
             // Passes the input file's folder with its trailing separator, e.g. "C:\sql\db.sql"
             // gives "C:\sql\". Output goes in a subfolder of it.
             SplitToFiles(arr, 
                 path.Text.Substring(0, path.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));            
-            reader.Close();
-            fs.Close();
             view.Visible = true;
             label2.Visible = true;
         }

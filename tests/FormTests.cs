@@ -34,7 +34,8 @@ namespace TelmeRen.Tests
             "CREATE TABLE [dbo].[Users](\r\n\t[userId] [int] IDENTITY(1,1) NOT NULL,\r\n\t[userName] [varchar](50) NULL,\r\n" +
             "\t[isActive] [bit] NOT NULL,\r\n CONSTRAINT [PK_Users] PRIMARY KEY CLUSTERED \r\n(\r\n\t[userId] ASC\r\n) ON [PRIMARY]\r\n) ON [PRIMARY]\r\nGO\r\n" +
             "CREATE TABLE [dbo].[Orders](\r\n\t[orderId] [bigint] IDENTITY(1,1) NOT NULL,\r\n\t[customerName] [nvarchar](100) NULL,\r\n" +
-            "\t[userId] [int] NOT NULL,\r\n CONSTRAINT [PK_Orders] PRIMARY KEY CLUSTERED \r\n(\r\n\t[orderId] ASC\r\n) ON [PRIMARY]\r\n) ON [PRIMARY]\r\nGO\r\n";
+            "\t[userId] [int] NOT NULL,\r\n\t[Total] [decimal](18, 2) NOT NULL,\r\n\t[placedAt] [datetime] NULL,\r\n CONSTRAINT [PK_Orders] PRIMARY KEY CLUSTERED \r\n(\r\n\t[orderId] ASC\r\n) ON [PRIMARY]\r\n) ON [PRIMARY]\r\nGO\r\n" +
+            "CREATE TABLE [dbo].[Notes](\r\n\t[noteId] [int] NOT NULL,\r\n\t[body] [nvarchar](max) NULL\r\n) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY]\r\nGO\r\n";
 
         static readonly string[] Checkboxes = { "statVarsGen", "propGen", "defConsGen", "paramConsGen", "commGen" };
 
@@ -94,20 +95,30 @@ namespace TelmeRen.Tests
             {
                 var form = new TelmeRen();
                 form.Show();
+                // Answers the next file dialog that opens while Browse is clicked.
+                Action<Action<Form>> browse = answer =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                        if (dialog == null) return;
+                        timer.Stop();
+                        answer(dialog);
+                    };
+                    timer.Start();
+                    Field<Button>(form, "Open").PerformClick();
+                };
+                browse(dialog => ((Button)Find(dialog, c => c is Button && c.Text == "Cancel")).PerformClick());
+                Assert.False(Field<Button>(form, "generate").Enabled);
                 Field<Button>(form, "view").Visible = true;
                 Field<Label>(form, "label2").Visible = true;
-                var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
+                browse(dialog =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                    if (dialog == null) return;
-                    timer.Stop();
                     Control label = Find(dialog, c => c.Text == "File name:");
                     Find(dialog, c => c is ComboBox && c.Top == label.Top).Text = script;
                     ((Button)Find(dialog, c => c is Button && c.Text.Replace("&", "") == "Open")).PerformClick();
-                };
-                timer.Start();
-                Field<Button>(form, "Open").PerformClick();
+                });
                 Assert.Equal(script, Field<TextBox>(form, "path").Text);
                 Assert.False(Field<Button>(form, "view").Visible);
                 Assert.False(Field<Label>(form, "label2").Visible);
@@ -135,8 +146,12 @@ namespace TelmeRen.Tests
             Assert.Contains("public Users()\n        {\n            userId = -1;\n            userName = String.Empty;\n            isActive = false;\n", users);
             Assert.Contains("public Users(int userId, String userName, Boolean isActive)", users);
             Assert.Contains("public int UserId", users);
-            Assert.Contains("public Orders(int orderId, String customerName, int userId)", orders);
+            Assert.Contains("public Orders(int orderId, String customerName, int userId, Decimal total, DateTime placedAt)", orders);
+            Assert.Contains("placedAt = DateTime.MinValue;", orders);
             Assert.Contains("public String CustomerName", orders);
+            Assert.Contains("public Decimal Total\n        {\n            get\n            {\n                return total;", orders);
+            Assert.Contains("private int noteId;\n        private String body;\n",
+                File.ReadAllText(Path.Combine(folder, "Classes", "Notes.cs")));
         }
 
         [Fact]
