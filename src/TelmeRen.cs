@@ -43,8 +43,7 @@ namespace TelmeRen
 
         private void openFileDialog_FileOk(object sender, CancelEventArgs e)
         {
-            string fName = openFileDialog.FileName;
-            path.Text = fName;
+            path.Text = openFileDialog.FileName;
         }
         
         
@@ -157,14 +156,13 @@ namespace TelmeRen
             int j = 0;
             int i = 0;
             int p = 0;
-            while (array.Length > i && (array.GetValue(i) != null || p > 0))
+            while (array.Length > i && (array[i] != null || p > 0))
             {
-                    obj = new EntityObject();
-                    obj = (EntityObject)array.GetValue(i) ?? obj;
+                    obj = array[i] ?? new EntityObject();
                     // While p is 0, no column has been added to the current table yet, so the name
                     // is taken from this row. Otherwise the current name is kept for comparison.
                     tableName = p != 0 ?
-                        tableName + "" : obj.TableName;
+                        tableName : obj.TableName;
                     if (tableName == obj.TableName)
                     {
                         // The field takes the column name with its first letter in lower case, so
@@ -282,38 +280,38 @@ namespace TelmeRen
             // turns into "GO ", which the split marker below matches.
             content = content.Replace("\r\n", " ");
             content = content.Replace("\t", " ");
-            content = content.Replace(EntityObject.CreateTableAttributes.GetValue(0).ToString(), " ");
-            content = content.Replace(EntityObject.CreateTableAttributes.GetValue(2).ToString(), "");
+            content = content.Replace(EntityObject.CreateTableAttributes[0], " ");
+            content = content.Replace(EntityObject.CreateTableAttributes[2], "");
             // Each "GO " becomes '|', so every batch of the script becomes one entry of tables2.
-            content = content.Replace(EntityObject.CreateTableAttributes.GetValue(1).ToString(), "|");
+            content = content.Replace(EntityObject.CreateTableAttributes[1], "|");
 
             string[] tables2 = content.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             // Only 200 table bodies fit; a null entry marks the end when tables1 is read below.
             string[] tables1 = new string[200];
-            string[] lines = new string[200];
+            string[] lines;
             int tables1Index = 0;
             int i = 0;
-            while (tables2.Length > i && tables2.GetValue(i) != null)
+            while (tables2.Length > i && tables2[i] != null)
             {
-                if (tables2.GetValue(i).ToString().Contains(EntityObject.CreateHeading))
+                if (tables2[i].Contains(EntityObject.CreateHeading))
                 {
                     // The CREATE TABLE heading becomes '%' so the batch can be split on a single
                     // character, leaving text that starts at "[TableName]".
-                    tables2.SetValue(tables2.GetValue(i).ToString().Replace(EntityObject.CreateHeading, "%"), i);
-                    lines = tables2.GetValue(i).ToString().Split("%".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                    tables2[i] = tables2[i].Replace(EntityObject.CreateHeading, "%");
+                    lines = tables2[i].Split("%".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     int j = 0;
-                    while (lines.Length > j && lines.GetValue(j) != null)
+                    while (lines.Length > j && lines[j] != null)
                     {
                         // Pieces containing "BEGIN " are dropped and never treated as a table
                         // body.
-                        if (!lines.GetValue(j).ToString().Contains(EntityObject.CreateTableAttributes.GetValue(4).ToString()))
+                        if (!lines[j].Contains(EntityObject.CreateTableAttributes[4]))
                         {
-                            line = lines.GetValue(j).ToString();
+                            line = lines[j];
                             // "NOT NULL" must be removed before "NULL"; in the other order a stray
                             // "NOT" would be left behind as a column token.
-                            line = line.Replace(EntityObject.ColumnAttributes.GetValue(0).ToString(), " ").Trim();
-                            line = line.Replace(EntityObject.ColumnAttributes.GetValue(1).ToString(), " ").Trim();
-                            tables1[tables1Index++] = line.Replace(EntityObject.ColumnAttributes.GetValue(2).ToString(), "").Trim();
+                            line = line.Replace(EntityObject.ColumnAttributes[0], " ").Trim();
+                            line = line.Replace(EntityObject.ColumnAttributes[1], " ").Trim();
+                            tables1[tables1Index++] = line.Replace(EntityObject.ColumnAttributes[2], "").Trim();
                         }
                         j++;
                     }
@@ -323,18 +321,18 @@ namespace TelmeRen
             // Holds at most 2000 columns across all tables; the unused tail stays null and ends
             // the loop in SplitToFiles.
             EntityObject[] objsArr = new EntityObject[2000];
-            EntityObject obj = new EntityObject();
+            EntityObject obj;
             string[] columns = null;
             String readline = "";
-            string[] attributesObj = new string[10];
+            string[] attributesObj;
             int k = 0;
             string tableName = string.Empty;
             int tables1IndexUnit = 0;
             //Create a new EntityObject for each attribute
-            while (tables1.Length > tables1IndexUnit && tables1.GetValue(tables1IndexUnit) != null)
+            while (tables1.Length > tables1IndexUnit && tables1[tables1IndexUnit] != null)
             {
                 //First read a table
-                line = tables1.GetValue(tables1IndexUnit).ToString().Trim();
+                line = tables1[tables1IndexUnit].Trim();
                 // The length argument equals the index of ']' minus 1, so this is right only when
                 // '[' is the first character: "[Users] (..." gives Substring(1, 5) = "Users".
                 tableName = line.Substring(line.IndexOf('[') + 1, line.IndexOf(']') - 1);
@@ -346,9 +344,9 @@ namespace TelmeRen
                 columns = line.Split(',');
                 //Read attributes to create a new obj attribute and store tableName
                 int x = 0;
-                while (columns.Length > x && columns.GetValue(x) != null)
+                while (columns.Length > x && columns[x] != null)
                 {
-                    readline = columns.GetValue(x).ToString().Trim();
+                    readline = columns[x].Trim();
                     // Spaces become '#' so a column with no space (a closing bracket or an empty
                     // piece) fails the check below and is skipped.
                     readline = readline.Replace(" ", "#");
@@ -359,13 +357,13 @@ namespace TelmeRen
                         attributesObj = readline.Split("#".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                         obj = new EntityObject();
                         obj.TableName = tableName;
-                        obj.ColName = attributesObj.GetValue(0).ToString();
+                        obj.ColName = attributesObj[0];
                         obj.ColName = obj.ColName.Replace("[", "");
                         obj.ColName = obj.ColName.Replace("]", "");
-                        obj.ColClass = attributesObj.GetValue(1).ToString();
+                        obj.ColClass = attributesObj[1];
                         obj.ColClass = obj.ColClass.Replace("[", "");
                         obj.ColClass = obj.ColClass.Replace("]", "");
-                        objsArr.SetValue(obj, k++);
+                        objsArr[k++] = obj;
                     }
                     x++;
                 }
@@ -396,11 +394,10 @@ namespace TelmeRen
         {
             // destinationPath stays empty until a file has been written, so Explorer is then
             // started with no folder.
-            string argument = destinationPath; 
             string windir = Environment.GetEnvironmentVariable("WINDIR");
             System.Diagnostics.Process prc = new System.Diagnostics.Process();
             prc.StartInfo.FileName = windir + Path.DirectorySeparatorChar + "explorer.exe";
-            prc.StartInfo.Arguments = argument;
+            prc.StartInfo.Arguments = destinationPath;
             prc.Start();
         }
 
@@ -413,13 +410,13 @@ namespace TelmeRen
             string result = "";
             char[] charArr = value.ToCharArray();
             int i = 0;
-            while (charArr.Length > i && charArr.GetValue(i) != null)
+            while (charArr.Length > i)
             {
-                if (Char.IsUpper((Char)charArr.GetValue(i)))
+                if (Char.IsUpper(charArr[i]))
                 {
                     result += "_";
                 }
-                result += charArr.GetValue(i).ToString().ToUpper();
+                result += charArr[i].ToString().ToUpper();
                 i++;
             }
             return result;
