@@ -152,7 +152,7 @@ namespace TelmeRen
             string staticProp = "";
             string constructorPropertyContent = "";
             string attributes = "";
-            string className = "";
+            string outputFolder = "";
             int j = 0;
             int i = 0;
             int p = 0;
@@ -217,9 +217,9 @@ namespace TelmeRen
                                 // An empty output folder box falls back to "Classes". The folder
                                 // is created only before the first file, and j counts the files
                                 // written.
-                                className = (outFolder.Text.Trim() == "" ? "Classes" : outFolder.Text) + Path.DirectorySeparatorChar;
-                                System.IO.Directory.CreateDirectory(directory + className);
-                                destinationPath = directory + className;
+                                outputFolder = (outFolder.Text.Trim() == "" ? "Classes" : outFolder.Text) + Path.DirectorySeparatorChar;
+                                System.IO.Directory.CreateDirectory(directory + outputFolder);
+                                destinationPath = directory + outputFolder;
                             }
                             String commentContent = commGen.Checked ? COMMENTS + "\n" +
                                 "//Author: " + (author.Text.Trim().Length > 0 ? author.Text : "Unknown") + "\n" +
@@ -246,7 +246,7 @@ namespace TelmeRen
 
                             // FileMode.Create replaces any file of the same name from an earlier
                             // run.
-                            FileStream fs = new FileStream(directory + className + tableName + ".cs", FileMode.Create);
+                            FileStream fs = new FileStream(directory + outputFolder + tableName + ".cs", FileMode.Create);
                             StreamWriter swFile = new StreamWriter(fs);
                             swFile.Write(headerClass + staticProp + "\n" + attributes 
                                 + "\n" + defaultConstructorContent + "\n" + constructorContent +  "\n" + property + finalContent);
@@ -282,23 +282,23 @@ namespace TelmeRen
             content = content.Replace("\t", " ");
             content = content.Replace(EntityObject.CreateTableAttributes[0], " ");
             content = content.Replace(EntityObject.CreateTableAttributes[2], "");
-            // Each "GO " becomes '|', so every batch of the script becomes one entry of tables2.
+            // Each "GO " becomes '|', so every batch of the script becomes one entry of batches.
             content = content.Replace(EntityObject.CreateTableAttributes[1], "|");
 
-            string[] tables2 = content.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            // Only 200 table bodies fit; a null entry marks the end when tables1 is read below.
-            string[] tables1 = new string[200];
+            string[] batches = content.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            // Only 200 table bodies fit; a null entry marks the end when tableBodies is read below.
+            string[] tableBodies = new string[200];
             string[] lines;
-            int tables1Index = 0;
+            int tableBodyCount = 0;
             int i = 0;
-            while (tables2.Length > i && tables2[i] != null)
+            while (batches.Length > i && batches[i] != null)
             {
-                if (tables2[i].Contains(EntityObject.CreateHeading))
+                if (batches[i].Contains(EntityObject.CreateHeading))
                 {
                     // The CREATE TABLE heading becomes '%' so the batch can be split on a single
                     // character, leaving text that starts at "[TableName]".
-                    tables2[i] = tables2[i].Replace(EntityObject.CreateHeading, "%");
-                    lines = tables2[i].Split("%".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                    batches[i] = batches[i].Replace(EntityObject.CreateHeading, "%");
+                    lines = batches[i].Split("%".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     int j = 0;
                     while (lines.Length > j && lines[j] != null)
                     {
@@ -311,7 +311,7 @@ namespace TelmeRen
                             // "NOT" would be left behind as a column token.
                             line = line.Replace(EntityObject.ColumnAttributes[0], " ").Trim();
                             line = line.Replace(EntityObject.ColumnAttributes[1], " ").Trim();
-                            tables1[tables1Index++] = line.Replace(EntityObject.ColumnAttributes[2], "").Trim();
+                            tableBodies[tableBodyCount++] = line.Replace(EntityObject.ColumnAttributes[2], "").Trim();
                         }
                         j++;
                     }
@@ -327,12 +327,12 @@ namespace TelmeRen
             string[] attributesObj;
             int k = 0;
             string tableName = string.Empty;
-            int tables1IndexUnit = 0;
+            int tableBodyIndex = 0;
             //Create a new EntityObject for each attribute
-            while (tables1.Length > tables1IndexUnit && tables1[tables1IndexUnit] != null)
+            while (tableBodies.Length > tableBodyIndex && tableBodies[tableBodyIndex] != null)
             {
                 //First read a table
-                line = tables1[tables1IndexUnit].Trim();
+                line = tableBodies[tableBodyIndex].Trim();
                 // The length argument equals the index of ']' minus 1, so this is right only when
                 // '[' is the first character: "[Users] (..." gives Substring(1, 5) = "Users".
                 tableName = line.Substring(line.IndexOf('[') + 1, line.IndexOf(']') - 1);
@@ -368,7 +368,7 @@ namespace TelmeRen
                     x++;
                 }
                 
-                tables1IndexUnit++;
+                tableBodyIndex++;
             }
 
             return objsArr;
